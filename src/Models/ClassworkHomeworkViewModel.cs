@@ -1,0 +1,9 @@
+namespace GalvoTec.Models
+{
+    public class ClassworkHomeworkViewModel
+    {
+        public string ClassScheduleClassDate { get; set; }
+        public string ClassWork { get; set; }
+        public string Homework { get; set; }
+    }
+}
