@@ -1,0 +1,4 @@
+// Stand-in for Xam.Plugin.Connectivity.
+namespace Plugin.Connectivity;
+
+public static class CrossConnectivity { }
