@@ -16,9 +16,11 @@ namespace GalvoTec
         }
 
         protected override async void OnAppearing() {
-            var response = await App.WebService.GetAsync("api/ClassSchedule");
-            var events = await response.Content.ReadAsAsync<Events>();
-            eventListView.ItemsSource = events.Items.Select(e => $"{e.Start.DateTime:ddd d MMM HH:mm} {e.Summary}").ToList();
+            try {
+                var response = await App.WebService.GetAsync("api/ClassSchedule");
+                var events = await response.EnsureSuccessStatusCode().Content.ReadAsAsync<Events>();
+                eventListView.ItemsSource = events.Items.Select(e => $"{e.Start.DateTime:ddd d MMM HH:mm} {e.Summary}").ToList();
+            } catch (HttpRequestException) { }
         }
     }
 }

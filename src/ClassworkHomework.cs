@@ -20,12 +20,15 @@ namespace GalvoTec
         }
 
         protected override async void OnAppearing() {
-            var response = await App.WebService.GetAsync("api/ClassworkHomework");
-            _gradeData = await response.Content.ReadAsAsync<List<ClassDetailViewModel>>();
-            gradeListView.ItemsSource = _gradeData.Select(g => g.GradeName).ToList();
+            try {
+                var response = await App.WebService.GetAsync("api/ClassworkHomework");
+                _gradeData = await response.EnsureSuccessStatusCode().Content.ReadAsAsync<List<ClassDetailViewModel>>();
+                gradeListView.ItemsSource = _gradeData.Select(g => g.GradeName).ToList();
+            } catch (HttpRequestException) { }
         }
 
         void GradeListView_ItemSelected(object sender, SelectedItemChangedEventArgs e) {
+            if (e.SelectedItem == null) return;
             var grade = _gradeData.Single(g => g.GradeName == e.SelectedItem.ToString());
             Navigation.PushAsync(new OlderWork(grade.ClassworkHomeworkData, grade.GradeName));
         }

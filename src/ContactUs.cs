@@ -18,9 +18,11 @@ namespace GalvoTec
                 TextColor = Color.White,
                 BackgroundColor = Color.FromHex("#EDB347"),
                 Command = new Command(async () => {
-                    var response = await App.WebService.PostAsJsonAsync("api/SendMail",
-                        new SendMailViewModel { EmailId = emailEntry.Text, Subject = subjectEntry.Text, Message = messageEntry.Text });
-                    await DisplayAlert("Contact Us", response.IsSuccessStatusCode ? "Sent." : "Not sent.", "OK");
+                    try {
+                        var response = await App.WebService.PostAsJsonAsync("api/SendMail",
+                            new SendMailViewModel { EmailId = emailEntry.Text, Subject = subjectEntry.Text, Message = messageEntry.Text });
+                        await DisplayAlert("Contact Us", response.IsSuccessStatusCode ? "Sent." : "Not sent.", "OK");
+                    } catch (HttpRequestException) { await DisplayAlert("Contact Us", "Not sent.", "OK"); }
                 })
             };
 

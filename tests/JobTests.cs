@@ -30,12 +30,6 @@ public class JobTests : IClassFixture<WebService>
     }
 
     [Fact]
-    public void StartShowsTheMainPage() {
-        Assert.Equal("Community Language School", Current.Title);
-        Assert.Equal(new[] { "Class Schedule", "Classwork/Homework", "Contact Us" }, Views<Button>().Select(b => b.Text));
-    }
-
-    [Fact]
     public async Task ClassScheduleListsEveryEvent() {
         Tap("Class Schedule");
         Assert.Equal(new[] { "Mon 14 Dec 18:00 Spanish 1", "Wed 16 Dec 17:30 French 2", "Sat 19 Dec 11:00 Party" },

@@ -12,8 +12,7 @@ public enum LayoutOptions { Start, FillAndExpand }
 public class Color
 {
     public static Color White = FromHex("#FFFFFF"), Blue = FromHex("#0000FF");
-    public string Hex;
-    public static Color FromHex(string hex) => new Color { Hex = hex };
+    public static Color FromHex(string hex) => new Color();
 }
 
 public struct Thickness { public Thickness(double left, double top, double right, double bottom) { } }
