@@ -63,7 +63,6 @@ namespace GalvoTec
 
         void ClassScheduleButton_Clicked(object sender, EventArgs e)
         {
-            var classSchedulePage = new ClassSchedule();
             Navigation.PushAsync(new ClassSchedule());
         }
 
