@@ -34,9 +34,9 @@ namespace GalvoTec
 
         void DateListView_ItemSelected(object sender, SelectedItemChangedEventArgs e) {
             string selectedDate = e.SelectedItem.ToString();
-            var wds = _olderWorkData.Where(ow => ow.ClassScheduleClassDate == selectedDate).SingleOrDefault();
-            string classworkData = wds.ClassWork;
-            string homeworkData = wds.Homework;
+            var selectedWork = _olderWorkData.Where(ow => ow.ClassScheduleClassDate == selectedDate).SingleOrDefault();
+            string classworkData = selectedWork.ClassWork;
+            string homeworkData = selectedWork.Homework;
             var olderWorkAction = new Command(() => {
                 Navigation.PushAsync(new OlderClassworkHomework(_gradeName, classworkData, homeworkData));});
                 olderWorkAction.Execute(this);
