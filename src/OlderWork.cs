@@ -35,11 +35,7 @@ namespace GalvoTec
         void DateListView_ItemSelected(object sender, SelectedItemChangedEventArgs e) {
             string selectedDate = e.SelectedItem.ToString();
             var selectedWork = _olderWorkData.Where(ow => ow.ClassScheduleClassDate == selectedDate).SingleOrDefault();
-            string classworkData = selectedWork.ClassWork;
-            string homeworkData = selectedWork.Homework;
-            var olderWorkAction = new Command(() => {
-                Navigation.PushAsync(new OlderClassworkHomework(_gradeName, classworkData, homeworkData));});
-                olderWorkAction.Execute(this);
+            Navigation.PushAsync(new OlderClassworkHomework(_gradeName, selectedWork.ClassWork, selectedWork.Homework));
         }
     }
 }
